@@ -1,0 +1,21 @@
+using System.Windows.Input;
+
+using Xamarin.Forms;
+using Xamarin.Essentials;
+using RoadSigns.Architecture;
+
+namespace RoadSigns.ViewModels
+{
+    /// <summary>
+    /// Screen model for the all-signs list; holds no state of its own.
+    /// </summary>
+    public class AllSignsViewModel : BaseViewModel
+    {
+
+        public AllSignsViewModel()
+        {
+        }
+
+        public ICommand OpenWebCommand { get; }
+    }
+}

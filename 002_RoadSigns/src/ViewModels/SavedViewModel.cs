@@ -1,0 +1,17 @@
+using Xamarin.Forms;
+using Xamarin.Essentials;
+using RoadSigns.Models;
+using RoadSigns.Architecture;
+
+namespace RoadSigns.ViewModels
+{
+    /// <summary>
+    /// Screen model for saved items; holds no state of its own.
+    /// </summary>
+    public class SavedViewModel : BaseViewModel
+    {
+        public SavedViewModel()
+        {
+        }
+    }
+}
