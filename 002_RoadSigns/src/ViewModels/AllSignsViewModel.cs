@@ -2,7 +2,6 @@ using System.Windows.Input;
 
 using Xamarin.Forms;
 using Xamarin.Essentials;
-using RoadSigns.Architecture;
 
 namespace RoadSigns.ViewModels
 {

@@ -1,7 +1,6 @@
 using Xamarin.Forms;
 using System.ComponentModel;
 using Xamarin.Essentials;
-using RoadSigns.Architecture;
 
 namespace RoadSigns.ViewModels
 {

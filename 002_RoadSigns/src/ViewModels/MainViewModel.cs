@@ -2,7 +2,6 @@ using Xamarin.Forms;
 using Xamarin.Essentials;
 using System.ComponentModel;
 
-using RoadSigns.Architecture;
 
 namespace RoadSigns.ViewModels
 {

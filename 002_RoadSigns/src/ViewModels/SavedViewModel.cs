@@ -1,7 +1,5 @@
 using Xamarin.Forms;
 using Xamarin.Essentials;
-using RoadSigns.Models;
-using RoadSigns.Architecture;
 
 namespace RoadSigns.ViewModels
 {

@@ -4,9 +4,7 @@ using Xamarin.Forms;
 using Xamarin.Essentials;
 using System.ComponentModel;
 
-using RoadSigns.Models;
 using RoadSigns.Utils;
-using RoadSigns.Architecture;
 
 namespace RoadSigns.ViewModels
 {

@@ -1,9 +1,7 @@
 using Xamarin.Forms;
 using System.ComponentModel;
 using Xamarin.Essentials;
-using RoadSigns.Models;
 using RoadSigns.Utils;
-using RoadSigns.Architecture;
 
 namespace RoadSigns.ViewModels
 {

@@ -1,11 +1,8 @@
 using Xamarin.Forms;
 using System.ComponentModel;
-using RoadSigns.Models;
 using RoadSigns.Utils;
-using RoadSigns.Architecture;
 using System.Net.Http;
 using Xamarin.Essentials;
-using RoadSigns.Services;
 using Newtonsoft.Json;
 using RoadSigns.Views;
 

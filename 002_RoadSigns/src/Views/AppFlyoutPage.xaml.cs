@@ -207,4 +207,9 @@ namespace RoadSigns.Views
             await Application.Current.SavePropertiesAsync();
         }
     }
+
+    public class FlyoutPageItem
+    {
+        public Type TargetType { get; set; }
+    }
 }

@@ -2,20 +2,68 @@ namespace RoadSigns.Views
 {
 public partial class DriversResourcesPage : global::Xamarin.Forms.ContentPage
 {
+	private global::Xamarin.Forms.ToolbarItem ShareLabel;
+	private global::Xamarin.Forms.ScrollView PageView;
+	private global::Xamarin.Forms.Label SaveMoneyLabel;
+	private global::Xamarin.Forms.Label SaveMoneyDescriptionOne;
+	private global::Xamarin.Forms.Label SaveMoneyDescriptionTwo;
+	private global::Xamarin.Forms.Button ShareLabelAgain;
+	private global::Xamarin.Forms.Button RateLabel;
+	private global::Xamarin.Forms.Label SaveMoneyDescriptionThree;
+	private global::Xamarin.Forms.StackLayout TyreStack;
+	private global::Xamarin.Forms.Label TyreTipsLabel;
+	private global::Xamarin.Forms.Label TyreTipsLabelDescription;
+	private global::Xamarin.Forms.StackLayout firstReadButton;
+	private global::Xamarin.Forms.Frame ProgressFrameOne;
+	private global::Xamarin.Forms.BoxView ProgressBarBoxOne;
+	private global::Xamarin.Forms.Label ProgressLabelOne;
+	private global::Xamarin.Forms.Button DoneOne;
+	private global::Xamarin.Forms.Label GreatOne;
+	private global::Xamarin.Forms.StackLayout OilStack;
+	private global::Xamarin.Forms.Label OilLevelLabel;
+	private global::Xamarin.Forms.Label OilLevelTipsDescription;
+	private global::Xamarin.Forms.StackLayout secondReadButton;
+	private global::Xamarin.Forms.Frame ProgressFrameTwo;
+	private global::Xamarin.Forms.BoxView ProgressBarBoxTwo;
+	private global::Xamarin.Forms.Label ProgressLabelTwo;
+	private global::Xamarin.Forms.Button DoneTwo;
+	private global::Xamarin.Forms.Label GreatTwo;
+	private global::Xamarin.Forms.StackLayout WindShieldStack;
+	private global::Xamarin.Forms.Label WindShieldFluidLabel;
+	private global::Xamarin.Forms.Label WindShieldFluidDescription;
+	private global::Xamarin.Forms.StackLayout thirdReadButton;
+	private global::Xamarin.Forms.Frame ProgressFrameThree;
+	private global::Xamarin.Forms.BoxView ProgressBarBoxThree;
+	private global::Xamarin.Forms.Label ProgressLabelThree;
+	private global::Xamarin.Forms.Button DoneThree;
+	private global::Xamarin.Forms.Label GreatThree;
+	private global::Xamarin.Forms.StackLayout VideoStack;
+	private global::Xamarin.Forms.Label ParallelParkingLabel;
+	private global::Xamarin.Forms.WebView YouTubeWebView;
+	private global::Xamarin.Forms.StackLayout fourthReadButton;
+	private global::Xamarin.Forms.Frame ProgressFrameFour;
+	private global::Xamarin.Forms.BoxView ProgressBarBoxFour;
+	private global::Xamarin.Forms.Label ProgressLabelFour;
+	private global::Xamarin.Forms.Button DoneFour;
+	private global::Xamarin.Forms.Label GreatFour;
+	private global::Xamarin.Forms.StackLayout AdditionalTipsStack;
+	private global::Xamarin.Forms.Label Tip1Label;
+	private global::Xamarin.Forms.Label Tip1Description;
+	private global::Xamarin.Forms.Label Tip2Label;
+	private global::Xamarin.Forms.Label Tip2Description;
+	private global::Xamarin.Forms.Label Tip3Label;
+	private global::Xamarin.Forms.Label Tip3Description;
+	private global::Xamarin.Forms.Label Tip4Label;
+	private global::Xamarin.Forms.Label Tip4Description;
+	private global::Xamarin.Forms.Label Tip5Label;
+	private global::Xamarin.Forms.Label Tip5Description;
+
 	/// <summary>
-	/// This only runs when no runtime XAML loader supplies the page.
+	/// The page's compiled layout: the page has no XAML file, so this builds it.
 	/// </summary>
 	[global::System.CodeDom.Compiler.GeneratedCodeAttribute ("Xamarin.Forms.Build.Tasks.XamlG", "2.0.0.0")]
 	private void InitializeComponent()
 	{
-		if (global::Xamarin.Forms.Internals.ResourceLoader.IsEnabled && global::Xamarin.Forms.Internals.ResourceLoader.CanProvideContentFor(new global::Xamarin.Forms.Internals.ResourceLoader.ResourceLoadingQuery{ AssemblyName = global::System.Reflection.IntrospectionExtensions.GetTypeInfo(typeof(global::RoadSigns.Views.DriversResourcesPage)).Assembly.GetName(),ResourcePath = "Views/DriversResourcesPage.xaml",Instance = this})) {
-			__InitComponentRuntime ();
-			return;
-		}
-		if (global::Xamarin.Forms.Xaml.Internals.XamlLoader.XamlFileProvider != null && global::Xamarin.Forms.Xaml.Internals.XamlLoader.XamlFileProvider (this.GetType ()) != null) {
-			__InitComponentRuntime ();
-			return;
-		}
 		var __resourceLocator = new global::Xamarin.Forms.ToolbarItem{};
 		var __rootElement = this;
 		#line 9 "Views\\DriversResourcesPage.xaml"

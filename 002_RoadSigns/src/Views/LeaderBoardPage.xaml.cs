@@ -177,4 +177,12 @@ namespace RoadSigns.Views
             await Application.Current.SavePropertiesAsync();
         }
     }
+
+    public class LeaderboardEntry
+    {
+        public int Place { get; set; }
+        public string Name { get; set; }
+        public string Nationality { get; set; }
+        public int Score { get; set; }
+    }
 }
