@@ -358,15 +358,19 @@ namespace PhoneStandIn
         public sealed class PropertyStore : IDeserializer
         {
             static readonly DataContractSerializer serializer = new DataContractSerializer(typeof(Dictionary<string, object>));
+            static readonly object file = new object();
 
             public static string FilePath => Path.Combine(Hand.StorageFolder, "PropertyStore.forms");
 
             public Task<IDictionary<string, object>> DeserializePropertiesAsync() => Task.Run(() =>
             {
-                if (!File.Exists(FilePath))
-                    return null;
-                using (FileStream stream = File.OpenRead(FilePath))
-                    return (IDictionary<string, object>)serializer.ReadObject(stream);
+                lock (file)
+                {
+                    if (!File.Exists(FilePath))
+                        return null;
+                    using (FileStream stream = File.OpenRead(FilePath))
+                        return (IDictionary<string, object>)serializer.ReadObject(stream);
+                }
             });
 
             public Task SerializePropertiesAsync(IDictionary<string, object> properties)
@@ -375,11 +379,12 @@ namespace PhoneStandIn
                 string path = FilePath;
                 return Task.Run(() =>
                 {
-                    Directory.CreateDirectory(Path.GetDirectoryName(path));
-                    using (FileStream stream = File.Create(path + ".tmp"))
-                        serializer.WriteObject(stream, copy);
-                    File.Copy(path + ".tmp", path, true);
-                    File.Delete(path + ".tmp");
+                    lock (file)
+                    {
+                        Directory.CreateDirectory(Path.GetDirectoryName(path));
+                        using (FileStream stream = File.Create(path))
+                            serializer.WriteObject(stream, copy);
+                    }
                 });
             }
         }

@@ -11,7 +11,7 @@ namespace RoadSigns.Utils
         /// </summary>
         public static void vibrateOnClick()
         {
-            if (MainPage.isVibrateMode)
+            if (AppFlyoutPage.isVibrateMode)
                 Vibration.Vibrate(TimeSpan.FromSeconds(.05));
         }
 

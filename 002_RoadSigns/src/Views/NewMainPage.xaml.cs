@@ -195,7 +195,7 @@ namespace RoadSigns.Views
 
         private async void OnShareClicked(object sender, EventArgs e)
         {
-            if (isVibrateMode)
+            if (AppFlyoutPage.isVibrateMode)
             {
                 Vibration.Vibrate(TimeSpan.FromSeconds(0.05));
             }
@@ -274,7 +274,7 @@ namespace RoadSigns.Views
 
         private async void SelectAmericanRegion(object sender, EventArgs e)
         {
-            if (isVibrateMode)
+            if (AppFlyoutPage.isVibrateMode)
             {
                 Vibration.Vibrate(TimeSpan.FromSeconds(0.05));
             }
@@ -282,7 +282,7 @@ namespace RoadSigns.Views
 
         private async void SelectEuropeanRegion(object sender, EventArgs e)
         {
-            if (isVibrateMode)
+            if (AppFlyoutPage.isVibrateMode)
             {
                 Vibration.Vibrate(TimeSpan.FromSeconds(0.05));
             }
@@ -338,7 +338,7 @@ namespace RoadSigns.Views
         /// </summary>
         public async void setLanguageUponLoad()
         {
-            if (isVibrateMode)
+            if (AppFlyoutPage.isVibrateMode)
             {
                 Vibration.Vibrate(TimeSpan.FromSeconds(0.05));
             }
