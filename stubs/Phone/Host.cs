@@ -190,9 +190,21 @@ namespace PhoneStandIn
                         if (cell is ViewCell viewCell)
                             Write(text, viewCell.View);
                     return;
+                case ItemsView items when items.ItemsSource != null:
+                    foreach (object item in items.ItemsSource)
+                        Write(text, Row(items, item));
+                    return;
             }
             foreach (Element child in ((IElementController)element).LogicalChildren)
                 Write(text, child);
+        }
+
+        /// <summary>The view a collection view shows for an item, made as its renderer makes it.</summary>
+        public static View Row(ItemsView items, object item)
+        {
+            var row = (View)items.ItemTemplate.CreateContent();
+            row.BindingContext = item;
+            return row;
         }
 
         sealed class MainThread : SynchronizationContext
@@ -319,7 +331,7 @@ namespace PhoneStandIn
 
             public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => client.GetStreamAsync(uri);
 
-            public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException();
+            public IIsolatedStorageFile GetUserStoreForApplication() => new AppStore();
 
             public void OpenUriAction(Uri uri) => Hand.Record("open: " + uri);
 
@@ -338,6 +350,25 @@ namespace PhoneStandIn
             public void QuitApplication() => Hand.Record("quit");
 
             public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest(new Size(100, 40));
+        }
+
+        /// <summary>The app's own files (Xamarin.Forms keeps its image cache there), in the storage folder.</summary>
+        sealed class AppStore : IIsolatedStorageFile
+        {
+            static string Full(string path) => Path.Combine(Hand.StorageFolder, "files", path);
+
+            public Task CreateDirectoryAsync(string path) => Task.FromResult(Directory.CreateDirectory(Full(path)));
+
+            public Task<bool> GetDirectoryExistsAsync(string path) => Task.FromResult(Directory.Exists(Full(path)));
+
+            public Task<bool> GetFileExistsAsync(string path) => Task.FromResult(File.Exists(Full(path)));
+
+            public Task<DateTimeOffset> GetLastWriteTimeAsync(string path) => Task.FromResult(new DateTimeOffset(File.GetLastWriteTimeUtc(Full(path))));
+
+            public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access) => OpenFileAsync(path, mode, access, FileShare.Read);
+
+            public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access, FileShare share) =>
+                Task.FromResult<Stream>(new FileStream(Full(path), mode, access, share));
         }
 
         sealed class Screen : DeviceInfo

@@ -125,7 +125,9 @@ public sealed class PhoneApp : IDisposable
     /// <summary>The rows a list shows, each the view of its cell, made as the list's renderer makes them.</summary>
     public List<View> Rows(ListView list) => Host.Run(() => list.TemplatedItems.OfType<ViewCell>().Select(cell => cell.View).ToList());
 
-    public List<string> Texts(ListView list) => Host.Run(() => Rows(list).SelectMany(row => Walk(row).OfType<Label>()).Select(label => label.Text).ToList());
+    public List<View> Rows(ItemsView items) => Host.Run(() => items.ItemsSource.Cast<object>().Select(item => Host.Row(items, item)).ToList());
+
+    public static List<string> Texts(IEnumerable<View> rows) => Host.Run(() => rows.SelectMany(row => Walk(row).OfType<Label>()).Select(label => label.Text).ToList());
 
     public static string[] Log => Hand.Log;
 

@@ -300,6 +300,7 @@ namespace RoadSigns.Views {
             this.ShareLabel.Text = selectedLanguageKey["ShareLabel"];
             this.RecordLabel.Text = selectedLanguageKey["RecordLabel"];
             this.PointsLabel.Text = selectedLanguageKey["PointsLabel"];
+            this.LeaderBoardLabel.Text = selectedLanguageKey["LeaderBoardLabel"];
             return this;
         }
     }
