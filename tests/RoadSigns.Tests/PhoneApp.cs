@@ -105,6 +105,9 @@ public sealed class PhoneApp : IDisposable
 
     public void TapToolbar() => Tap(Host.Run(() => Page.ToolbarItems.First()));
 
+    /// <summary>The back button: pops the page showing.</summary>
+    public void Back() => Host.Run(() => Flyout.Detail.Navigation.PopAsync());
+
     public void Type(string entryName, string text) => Host.Run(() => Page.FindByName<Entry>(entryName).Text = text);
 
     /// <summary>The first visual element below root, of type T, that matches.</summary>

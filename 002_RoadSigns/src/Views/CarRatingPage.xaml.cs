@@ -65,14 +65,16 @@ public partial class CarRatingPage : ContentPage
     }
     private void setUpRoastMeButtonVisibility()
     {
-        // Shown while the free trial is still running or when the user has a subscription. Only
-        // Opacity changes here, not IsVisible.
+        // Shown while the free trial is still running or when the user has a subscription, hidden
+        // otherwise.
         if (SubscriptionPage.freeTrialExpired == false || SubscriptionPage.userHasSubscription == true)
         {
             RoastMeLabel.Opacity = 1;
+            RoastMeLabel.IsVisible = true;
         } else
         {
             RoastMeLabel.Opacity = 0;
+            RoastMeLabel.IsVisible = false;
         }
     }
     /// <summary>

@@ -316,10 +316,11 @@ namespace RoadSigns.Views
 
         private void setEuropeanRegion()
         {
-
+            MainPage.userInRegion = "EUROPE";
         }
         private async void setAmericanRegion()
         {
+            MainPage.userInRegion = "USA";
             var title = TranslationManager.getUserSelectedLanguageDictionaryKey()["AmericaRegionLabel"];
             var message = TranslationManager.getUserSelectedLanguageDictionaryKey()["MessageLable"];
             await DisplayAlert(title, message, "Ok");

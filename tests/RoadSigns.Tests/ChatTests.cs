@@ -1,0 +1,71 @@
+using PhoneStandIn;
+using Xamarin.Forms;
+using Xunit;
+
+namespace RoadSigns.Tests;
+
+/// <summary>Job 10: the AI chat, from the home page and on its own page.</summary>
+public class ChatTests
+{
+    static List<string> Messages(PhoneApp app) => PhoneApp.Texts(app.Rows(app.Find<ListView>("MessagesListView")));
+
+    static void Send(PhoneApp app, string text)
+    {
+        app.Type("UserInputLabel", text);
+        app.Tap("SendButtonImage");
+    }
+
+    static void Attach(PhoneApp app, string photo, string choice)
+    {
+        Hand.Photo = photo;
+        Hand.Choices.Enqueue(choice);
+        app.Tap("AttachImageButton");
+        Assert.True(app.WaitFor(() => app.Find<Image>("SelectedImagePreview").IsVisible));
+    }
+
+    [Fact]
+    public void AQuestionWithAPhotoFromHomeIsAnsweredAndTheChatGoesOn()
+    {
+        using var app = PhoneApp.Start();
+        byte[] photo = PhoneApp.SignImage("Stop", "USA");
+        Attach(app, PhoneApp.SavePhoto("stop.png", photo), "Choose from Gallery");
+        Assert.Contains("permission Photos: granted", PhoneApp.Log);
+        Send(app, "What does this sign mean?");
+
+        Assert.True(app.WaitForPage("ClaudeChatPage"));
+        Assert.True(app.WaitFor(() => Messages(app).Count == 2));
+        Assert.Equal(new[] { "What does this sign mean?", $"You asked: \"What does this sign mean?\". I looked at your image/png picture of {photo.Length} bytes." }, Messages(app));
+
+        Send(app, "And a yield sign?");
+        Assert.True(app.WaitFor(() => Messages(app).Count == 4));
+        Assert.Equal("You asked: \"And a yield sign?\". Look at the sign's shape first, then its symbol.", Messages(app)[3]);
+    }
+
+    [Fact]
+    public void ChatPageAsksPermissionReportsARefusedRequestAndRemovesTheImage()
+    {
+        using var app = PhoneApp.Start();
+        app.Tap("SendButtonImage");
+        Assert.True(app.WaitForPage("ClaudeChatPage"));
+
+        Hand.GrantsPermissions = false;
+        app.Tap("AttachImageButton");
+        Assert.True(app.WaitForLog("alert: Permission Required"));
+        Assert.False(app.Find<Image>("SelectedImagePreview").IsVisible);
+
+        Hand.GrantsPermissions = true;
+        byte[] png = PhoneApp.SignImage("Stop", "USA");
+        Attach(app, PhoneApp.SavePhoto("not-a-jpeg.jpg", png), "Take Photo");
+        Send(app, "What is this?");
+        Assert.True(app.WaitForLog("alert: Error | Failed to get response: API Error: BadRequest"));
+        Assert.True(app.WaitFor(() => Messages(app).Count == 2));
+        Assert.Equal("Sorry, I encountered an error. Please try again.", Messages(app)[1]);
+
+        Attach(app, PhoneApp.SavePhoto("stop.png", png), "Choose from Gallery");
+        app.Tap("SelectedImagePreview");
+        Assert.False(app.Find<Image>("SelectedImagePreview").IsVisible);
+        Send(app, "Plain question");
+        Assert.True(app.WaitFor(() => Messages(app).Count == 4));
+        Assert.Equal("You asked: \"Plain question\". Look at the sign's shape first, then its symbol.", Messages(app)[3]);
+    }
+}
