@@ -17,20 +17,13 @@ public sealed class PhoneApp : IDisposable
 {
     public static readonly HttpClient Web = new HttpClient();
 
-    public string Storage { get; }
     Assembly head;
-
-    PhoneApp(string storage)
-    {
-        Storage = storage;
-    }
 
     /// <summary>A first start on a new phone; <paramref name="stored"/> writes properties beforehand.</summary>
     public static PhoneApp Start(Action<Dictionary<string, object>> stored = null)
     {
-        string storage = Path.Combine(Path.GetTempPath(), "roadsigns-tests", Guid.NewGuid().ToString("N"));
-        Hand.Reset(storage);
-        var app = new PhoneApp(storage);
+        Hand.Reset(Path.Combine(Path.GetTempPath(), "roadsigns-tests", Guid.NewGuid().ToString("N")));
+        var app = new PhoneApp();
         if (stored != null)
         {
             var properties = new Dictionary<string, object>();
@@ -63,7 +56,7 @@ public sealed class PhoneApp : IDisposable
 
     public T Find<T>(string name) where T : Element => Host.Run(() => Page.FindByName<T>(name));
 
-    public T FindIn<T>(Element root, string name) where T : Element => Host.Run(() => ((Element)root).FindByName<T>(name));
+    public T FindIn<T>(Element root, string name) where T : Element => Host.Run(() => root.FindByName<T>(name));
 
     /// <summary>A static field of the app's own code, e.g. ("SubscriptionPage", "userHasSubscription").</summary>
     public object Static(string type, string field) => AppType(type).GetField(field).GetValue(null);
