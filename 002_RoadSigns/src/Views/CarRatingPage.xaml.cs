@@ -275,8 +275,8 @@ public partial class CarRatingPage : ContentPage
 
     private async void OnRaostMeClicked(object sender, EventArgs e)
     {
-        // Vibration follows the user's vibrate setting here, unlike Share, which calls the shared
-        // helper.
+        // Vibration follows the user's vibrate setting here directly; Share follows it through the
+        // shared helper.
         if (AppFlyoutPage.isVibrateMode)
         {
             //vibrate the phone when user clicks the button
