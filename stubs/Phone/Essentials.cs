@@ -3,6 +3,7 @@
 // device log. See README.md.
 using System;
 using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
 using PhoneStandIn;
 
@@ -48,7 +49,7 @@ namespace Xamarin.Essentials
     {
         public static Task RequestAsync(ShareTextRequest request)
         {
-            Hand.Record($"share: {request.Title} {request.Text} {request.Uri}".Replace("  ", " "));
+            Hand.Record("share: " + string.Join(" ", new[] { request.Title, request.Text, request.Uri }.Where(part => !string.IsNullOrEmpty(part))));
             return Task.CompletedTask;
         }
     }
