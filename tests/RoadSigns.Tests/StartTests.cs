@@ -15,6 +15,7 @@ public class StartTests
         Assert.IsType<NavigationPage>(Host.Run(() => app.Flyout.Detail));
         Assert.Equal("Take a Test!", app.Find<Label>("QuizLabel").Text);
         Assert.True(app.WaitFor(() => app.Stored.ContainsKey("regionAndLanguageSet")));
+        Assert.False(app.Find<Label>("FreeTrialEndedLabel").IsVisible);
         IDictionary<string, object> stored = app.Stored;
         DateTime trialEnd = ((DateTime)stored["FreeTrialEndDate"]).ToUniversalTime();
         Assert.InRange(trialEnd, DateTime.UtcNow.AddDays(7).AddMinutes(-2), DateTime.UtcNow.AddDays(7));
@@ -73,7 +74,8 @@ public class StartTests
     {
         string email = $"driver-{Guid.NewGuid():N}@roadsigns.test";
         using var app = PhoneApp.Start(stored => stored["email"] = email);
-        Assert.True(app.WaitFor(() => app.Find<Label>("FreeTrialEndedLabel").IsVisible));
+        Assert.True(app.WaitFor(() => app.Stored.ContainsKey("regionAndLanguageSet")));
+        Assert.False(app.Find<Label>("FreeTrialEndedLabel").IsVisible);
         Assert.Equal(false, app.Static("SubscriptionPage", "userHasSubscription"));
 
         PhoneApp.RecordPayment(email);

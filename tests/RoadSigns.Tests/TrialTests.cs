@@ -11,7 +11,8 @@ public class TrialTests
     public void AfterTheTrialIdentifyChatAndRoastMeAreRefused()
     {
         using var app = PhoneApp.Start(stored => stored["FreeTrialEndDate"] = DateTime.Now.AddDays(-1));
-        Assert.True(app.WaitForPage("NewMainPage"));
+        Assert.True(app.WaitFor(() => app.Stored.ContainsKey("regionAndLanguageSet")));
+        Assert.True(app.Find<Label>("FreeTrialEndedLabel").IsVisible);
         const string ended = "alert:  | FREE TRIAL HAS ENDED";
 
         Hand.Choices.Enqueue("Take Picture");

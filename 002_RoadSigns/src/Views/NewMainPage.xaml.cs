@@ -43,11 +43,11 @@ namespace RoadSigns.Views
             BindingContext = new MainPage();
             setLanguageUponLoad();
             setFreeTrialEndMessage();
-            // The App sends the subscription status; a false value shows the trial-ended label and
-            // lets the subscription prompt show.
+            // The App sends the subscription status; a false value shows the trial-ended label once
+            // the trial is over, and lets the subscription prompt show.
             MessagingCenter.Subscribe<App, bool>(this, "SubscriptionStatusUpdated", (sender, isSubscribed) =>
             {
-                FreeTrialEndedLabel.IsVisible = !isSubscribed;
+                FreeTrialEndedLabel.IsVisible = !isSubscribed && SubscriptionPage.freeTrialExpired;
                 showSubscriptionPrompt = !isSubscribed;
             });
             // Not awaited, so the constructor returns at once. Because showSubscriptionPrompt
