@@ -36,6 +36,13 @@ public class ChatTests
         Assert.True(app.WaitFor(() => Messages(app).Count == 2));
         Assert.Equal(new[] { "What does this sign mean?", $"You asked: \"What does this sign mean?\". I looked at your image/png picture of {photo.Length} bytes." }, Messages(app));
 
+        app.Tap(app.FindIn<Button>(app.Flyout, "SubscriptionLabel"));
+        Assert.True(app.WaitForPage("SubscriptionPage"));
+        app.Back();
+        Assert.True(app.WaitForPage("ClaudeChatPage"));
+        Host.WaitForIdle();
+        Assert.Equal(2, Messages(app).Count);
+
         Send(app, "And a yield sign?");
         Assert.True(app.WaitFor(() => Messages(app).Count == 4));
         Assert.Equal("You asked: \"And a yield sign?\". Look at the sign's shape first, then its symbol.", Messages(app)[3]);

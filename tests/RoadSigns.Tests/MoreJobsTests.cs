@@ -26,6 +26,13 @@ public class MoreJobsTests
         Assert.True(app.Find<Button>("RoastMeLabel").IsVisible);
         app.Tap("RoastMeLabel");
         Assert.True(app.WaitForPage("ClaudeChatPage"));
+
+        using (PhoneApp.ServicesDown())
+        {
+            app.Back();
+            Assert.True(app.WaitForPage("CarRatingPage"));
+            Assert.True(app.WaitFor(() => app.Page.Title == ":("));
+        }
     }
 
     [Fact]
@@ -78,7 +85,7 @@ public class MoreJobsTests
     [Fact]
     public void TipsAndAboutAreTranslatedAndRateFallsBackToSharing()
     {
-        using var app = PhoneApp.Start();
+        using var app = PhoneApp.Start(stored => stored["isLightMode"] = false);
         app.Tap(app.Picture(app.Flyout.Flyout, "russian_flag.jpg"));
         OpenTile(app, "TipsLabel", "TipsPage");
         Assert.Equal("Снимайте ближе", app.Find<Label>("SubjectTipsLabel").Text);
@@ -89,6 +96,7 @@ public class MoreJobsTests
         app.Back();
         OpenTile(app, "AboutLabel", "AboutPage");
         Assert.Equal("Что я могу сделать?", app.Find<Label>("WhatLabel").Text);
+        Assert.Equal(Color.FromHex("#001a2c"), app.Find<ScrollView>("PageView").BackgroundColor);
         app.TapToolbar();
         Assert.True(app.WaitFor(() => PhoneApp.Log.Count(line => line.StartsWith("share:")) == 2));
     }

@@ -1,3 +1,4 @@
+using System.Net;
 using System.Reflection;
 using System.Runtime.Loader;
 using PhoneStandIn;
@@ -138,6 +139,29 @@ public sealed class PhoneApp : IDisposable
     /// <summary>The catalogue image of a sign, as the sign service serves it.</summary>
     public static byte[] SignImage(string sign, string region) =>
         Web.GetByteArrayAsync($"https://signservice.example/Sign/FindSignImageByName?signName={Uri.EscapeDataString(sign)}&region={region}").Result;
+
+    /// <summary>The services stop answering, though the phone keeps its connection, until disposed.</summary>
+    public static IDisposable ServicesDown() => new Outage();
+
+    sealed class Outage : IWebProxy, IDisposable
+    {
+        readonly IWebProxy real = HttpClient.DefaultProxy;
+        bool over;
+
+        public Outage() => HttpClient.DefaultProxy = this;
+
+        public ICredentials Credentials { get; set; }
+
+        public Uri GetProxy(Uri destination) => over ? real.GetProxy(destination) : new Uri("http://localhost:1");
+
+        public bool IsBypassed(Uri host) => over && real.IsBypassed(host);
+
+        public void Dispose()
+        {
+            over = true;
+            HttpClient.DefaultProxy = real;
+        }
+    }
 
     public static void RecordPayment(string email) =>
         Web.PostAsync($"https://payments.example/StripePayment/RecordPayment?email={Uri.EscapeDataString(email)}&lifetime=false", null).Result.EnsureSuccessStatusCode();

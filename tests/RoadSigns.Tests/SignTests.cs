@@ -53,6 +53,17 @@ public class SignTests
         Assert.True(app.WaitFor(() => app.Page.Title == "Only PNG or JPEG images are supported!"));
         Host.WaitForIdle();
         Assert.Empty(app.Rows(List(app)));
+
+        app.Back();
+        Hand.Photo = PhoneApp.SavePhoto("sign.png", new byte[] { 0x89, 0x50, 0x4E, 0x47 });
+        using (PhoneApp.ServicesDown())
+        {
+            Hand.Choices.Enqueue("Select from gallery");
+            app.Tap("CentralButton");
+            Assert.True(app.WaitForPage("RoadSignsPage"));
+            Assert.True(app.WaitFor(() => app.Page.Title == ":("));
+            Assert.False(app.Find<ActivityIndicator>("activityIndicator").IsVisible);
+        }
     }
 
     [Fact]
@@ -90,8 +101,13 @@ public class SignTests
         using var app = PhoneApp.Start();
         app.Tap(app.Picture(app.Flyout.Flyout, "russian_flag.jpg"));
         OpenFromHome(app, "handbook.png", "AllSignsPage");
-        app.Tap(app.Picture(app.Page, "warning.png"));
-        Assert.True(app.WaitFor(() => app.Rows(List(app)).Count == 2));
+        Host.Run(() =>
+        {
+            app.Tap(app.Picture(app.Page, "priority.png"));
+            app.Tap(app.Picture(app.Page, "warning.png"));
+        });
+        Assert.True(app.WaitFor(() => app.Rows(List(app)).Count >= 2));
+        Host.WaitForIdle();
         Assert.Equal(new[] { "1. Переход оленей", "2. Впереди изгиб дороги" }, PhoneApp.Texts(app.Rows(List(app))));
         app.Tap(app.Rows(List(app))[1]);
         Assert.True(app.WaitForPage("SignPage"));
@@ -140,13 +156,14 @@ public class SignTests
             question = new SignItemView(item, answer);
             return true;
         };
-        void Answer(bool right)
+        void Answer(bool right, int taps = 1)
         {
             Assert.True(app.WaitFor(asked));
-            app.Tap(buttons.Select(app.Find<Button>).First(b => (b.Text == question.Answer) == right));
+            Button button = buttons.Select(app.Find<Button>).First(b => (b.Text == question.Answer) == right);
+            Host.Run(() => Enumerable.Range(0, taps).ToList().ForEach(_ => app.Tap(button)));
         }
 
-        Answer(true);
+        Answer(true, taps: 2);
         Assert.True(app.WaitFor(() => app.Find<Label>("PointsNumber").Text == "10"));
         Assert.True(app.WaitFor(() => app.Stored["record"] is 10));
         Answer(false);

@@ -32,7 +32,7 @@ namespace RoadSigns.Views
         /// </summary>
         private void checkDarkMode()
         {
-            if (MainPage.isLightMode)
+            if (!MainPage.isLightMode)
             {
                 this.PageView.BackgroundColor = Xamarin.Forms.Color.FromHex("#001a2c");
                 this.WhatLabel.TextColor = Xamarin.Forms.Color.White;

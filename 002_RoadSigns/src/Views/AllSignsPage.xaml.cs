@@ -25,6 +25,11 @@ namespace RoadSigns.Views
         /// Staging list filled during a load and then copied into RoadSignItems in one pass.
         /// </summary>
         private List<SignItem> temporaryRoadSignItemsForSpeed { get; set; }
+        /// <summary>
+        /// Counts the category loads, so a load that a later tap has replaced stops touching the
+        /// lists.
+        /// </summary>
+        private int categoryLoads = 0;
 
         public AllSignsPage()
         {
@@ -46,7 +51,7 @@ namespace RoadSigns.Views
         }
         private void checkDarkMode()
         {
-            if (MainPage.isLightMode)
+            if (!MainPage.isLightMode)
             {
                 PageView.BackgroundColor = Color.FromHex("#001a2c");
                 SelectCategoryLabel.TextColor = Color.White;
@@ -91,6 +96,7 @@ namespace RoadSigns.Views
                     // UrlEncode turns spaces into '+' so the name survives as one query value.
                     string encodedSignName = WebUtility.UrlEncode(signItem);
                     string encodedUserSelectedLanguage = WebUtility.UrlEncode(TranslationManager.currentLang);
+                    translatedSignName = "";
 
                     HttpResponseMessage responseForTranslatedSignName = await client.GetAsync("https://signs.example/Sign/FindSignDataByName?signName=" + encodedSignName + "&language=" + encodedUserSelectedLanguage + "&region=" + MainPage.userInRegion);
                     
@@ -152,7 +158,7 @@ namespace RoadSigns.Views
         async void OnWarningButtonClicked(object sender, EventArgs e)
         {
             // Not awaited, so the handler returns at once. A second tap starts another load that
-            // clears and fills the same lists.
+            // replaces this one.
             populateRoadSignsByCategory("warning");
         }
 
@@ -189,6 +195,7 @@ namespace RoadSigns.Views
         /// </summary>
         private async void populateRoadSignsByCategory(string category)
         {
+            int load = ++categoryLoads;
             try
             {
                 // The category is URL-encoded here, but the region is appended as it stands.
@@ -210,13 +217,17 @@ namespace RoadSigns.Views
                     // Stop".
                     int iteration = 1;
 
+                    if (load != categoryLoads)
+                    {
+                        return;
+                    }
                     //clear the lists for reading the newest content from db
                     temporaryRoadSignItemsForSpeed.Clear();
                     // Both lists are emptied before the loop, so results from an earlier category
                     // never mix with this one.
                     RoadSignItems.Clear();
                     // The indicator shows only while the per-sign requests run. It is hidden again
-                    // only when the loop finishes without throwing.
+                    // when the loop finishes or throws.
                     activityIndicator.IsVisible = true;
 
                     foreach (string signItem in signsByCategory)
@@ -225,6 +236,7 @@ namespace RoadSigns.Views
                         // URL. A name containing '&' or spaces therefore stays one parameter.
                         string encodedSignName = WebUtility.UrlEncode(signItem);
                         string encodedUserSelectedLanguage = WebUtility.UrlEncode(TranslationManager.currentLang);
+                        translatedSignName = "";
 
                         HttpResponseMessage responseForTranslatedSignName = await client.GetAsync("https://signs.example/Sign/FindSignDataByName?signName=" + encodedSignName + "&language=" + encodedUserSelectedLanguage+"&region="+MainPage.userInRegion);
 
@@ -239,9 +251,12 @@ namespace RoadSigns.Views
                             translatedSignName = jsonDeserialized[0];
                         }
 
-                        // When a translation request fails, translatedSignName still holds the
-                        // previous sign's name, or "" for the first sign. The title then repeats
-                        // that text under the new number.
+                        if (load != categoryLoads)
+                        {
+                            return;
+                        }
+                        // When a translation request fails, translatedSignName is "", so the title
+                        // shows only the number.
                         temporaryRoadSignItemsForSpeed.Add(new SignItem
                         {
                             OriginalSignName = signItem,
@@ -266,7 +281,7 @@ namespace RoadSigns.Views
 
 
             }
-            catch (Exception) { }
+            catch (Exception) { activityIndicator.IsVisible = false; }
         }
 
 

@@ -54,7 +54,7 @@ public partial class CarRatingPage : ContentPage
     }
         private void checkDarkMode()
     {
-        if (MainPage.isLightMode == true)
+        if (MainPage.isLightMode == false)
         {
             PageView.BackgroundColor = Color.FromHex("#001a2c");
         }
@@ -79,12 +79,20 @@ public partial class CarRatingPage : ContentPage
     }
     /// <summary>
     /// Runs every time the page appears, so coming back from the chat page opens the camera again.
+    /// A failed upload or an unreadable rating shows the bad-response title.
     /// </summary>
     protected override async void OnAppearing()
     {
         base.OnAppearing();
         //picture taken function
-        await OnTakeImageClicked(null, EventArgs.Empty);
+        try
+        {
+            await OnTakeImageClicked(null, EventArgs.Empty);
+        }
+        catch (Exception)
+        {
+            setBadApiResponseDescriptionValues();
+        }
     }
 
     public void setLanguageUponLoad()

@@ -49,8 +49,8 @@ namespace RoadSigns.Views
         }
 
         /// <summary>
-        /// A message passed to the constructor is sent automatically each time the page appears
-        /// while _initialMessage is set, since the field is never cleared.
+        /// A message passed to the constructor is sent automatically the first time the page
+        /// appears; the field is cleared then, so coming back to the page sends nothing.
         /// </summary>
         protected override void OnAppearing()
         {
@@ -59,6 +59,7 @@ namespace RoadSigns.Views
             if (!string.IsNullOrEmpty(_initialMessage))
             {
                 UserInputLabel.Text = _initialMessage;
+                _initialMessage = null;
                 // The short delay lets the page finish appearing before the send runs; the send
                 // then reads the text placed in the entry just above.
                 Device.BeginInvokeOnMainThread(async () =>
@@ -80,7 +81,8 @@ namespace RoadSigns.Views
             }
 
             // When only an image is sent, the chat shows a placeholder line for the user's bubble.
-            AddMessage(userMessage ?? "Sent an image", true);
+            AddMessage(string.IsNullOrEmpty(userMessage) ? "Sent an image" : userMessage, true);
+            var sentImage = _base64Image;
             UserInputLabel.Text = string.Empty;
             LoadingIndicator.IsVisible = true;
             LoadingIndicator.IsRunning = true;
@@ -100,11 +102,14 @@ namespace RoadSigns.Views
                 LoadingIndicator.IsVisible = false;
                 LoadingIndicator.IsRunning = false;
                 // The attached image is cleared after every send, success or failure, so it goes
-                // with one request only.
-                _base64Image = null;
-                _selectedImageSource = null;
-                SelectedImagePreview.Source = null;
-                SelectedImagePreview.IsVisible = false;
+                // with one request only; an image attached while the request ran stays.
+                if (_base64Image == sentImage)
+                {
+                    _base64Image = null;
+                    _selectedImageSource = null;
+                    SelectedImagePreview.Source = null;
+                    SelectedImagePreview.IsVisible = false;
+                }
             }
         }
 
@@ -251,7 +256,7 @@ namespace RoadSigns.Views
 
         private void OnUserInputUnfocused(object sender, Xamarin.Forms.FocusEventArgs e)
         {
-            if ((!e.IsFocused) && (UserInputLabel.Text == null || UserInputLabel.Text.Trim() == string.Empty))
+            if ((!e.IsFocused) && (UserInputLabel.Text == null || UserInputLabel.Text.Trim() == string.Empty) && string.IsNullOrEmpty(_base64Image))
             {
                 SendButtonImage.Opacity = 0.15;
                 AttachImageButton.Opacity = 0.15;
@@ -397,6 +402,7 @@ namespace RoadSigns.Views
             }
             catch (Exception ex)
             {
+                OnRemoveImageClicked(this, EventArgs.Empty);
                 await DisplayAlert("Error", $"Failed to process image: {ex.Message}", "OK");
             }
         }

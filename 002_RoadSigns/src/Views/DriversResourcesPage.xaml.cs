@@ -28,9 +28,9 @@ namespace RoadSigns.Views
             // missing dictionary key surfaces only through the returned Task, not here.
             switchToUserSelectedLanguage();
 
-            // LoadYouTubeVideo runs on a thread-pool thread and is not awaited, yet it sets
-            // YouTubeWebView.Source, a UI property. Its exceptions are not observed here.
-            Task.Run(() => LoadYouTubeVideo());
+            // LoadYouTubeVideo sets YouTubeWebView.Source, a UI property, so it runs here on the UI
+            // thread; it awaits nothing, so the source is set before the constructor returns.
+            LoadYouTubeVideo();
         }
 
         private async Task switchToUserSelectedLanguage()
@@ -226,14 +226,15 @@ namespace RoadSigns.Views
             GreatOne.Opacity = 1;   // Reset opacity
             GreatOne.Rotation = 0;  // Reset rotation
 
-            // The scale and rotate animations are started without awaiting so they run together
-            // with the -15 rotation below. All three animate the same view.
+            // The scale and rotate animations are started without awaiting so they run together.
+            // Both animate the same view.
             scaleTask = GreatOne.ScaleTo(1.5, 100, Easing.CubicInOut);    // Scale up for 100 milliseconds
             rotateTask = GreatOne.RotateTo(15, 250, Easing.CubicInOut);   // Rotate by 15 degrees for 250 milliseconds
 
-            // This -15 rotation starts while the +15 rotation is still running on the same view.
-            // The WhenAll after it waits for the two earlier animations to finish before the fade
+            // A new rotation on the same view aborts one still running, so the -15 rotation waits
+            // for the +15 one. The WhenAll after it waits for the scale to finish before the fade
             // begins.
+            await rotateTask;
             await GreatOne.RotateTo(-15, 250, Easing.CubicInOut);         // Rotate to -15 degrees
             await Task.WhenAll(scaleTask, rotateTask);
 
@@ -284,6 +285,7 @@ namespace RoadSigns.Views
             scaleTask = GreatTwo.ScaleTo(1.5, 100, Easing.CubicInOut);    // Scale up for 100 milliseconds
             rotateTask = GreatTwo.RotateTo(15, 250, Easing.CubicInOut);   // Rotate by 15 degrees for 250 milliseconds
 
+            await rotateTask;
             await GreatTwo.RotateTo(-15, 250, Easing.CubicInOut);         // Rotate to -15 degrees
             await Task.WhenAll(scaleTask, rotateTask);
 
@@ -334,6 +336,7 @@ namespace RoadSigns.Views
             scaleTask = GreatThree.ScaleTo(1.5, 100, Easing.CubicInOut);    // Scale up for 100 milliseconds
             rotateTask = GreatThree.RotateTo(15, 250, Easing.CubicInOut);   // Rotate by 15 degrees for 250 milliseconds
 
+            await rotateTask;
             await GreatThree.RotateTo(-15, 250, Easing.CubicInOut);         // Rotate to -15 degrees
             await Task.WhenAll(scaleTask, rotateTask);
 
@@ -384,6 +387,7 @@ namespace RoadSigns.Views
             scaleTask = GreatFour.ScaleTo(1.5, 100, Easing.CubicInOut);    // Scale up for 100 milliseconds
             rotateTask = GreatFour.RotateTo(15, 250, Easing.CubicInOut);   // Rotate by 15 degrees for 250 milliseconds
 
+            await rotateTask;
             await GreatFour.RotateTo(-15, 250, Easing.CubicInOut);         // Rotate to -15 degrees
             await Task.WhenAll(scaleTask, rotateTask);
 

@@ -17,9 +17,11 @@ namespace RoadSigns.Views
         /// </summary>
         public static bool isVibrateMode = Application.Current.Properties.ContainsKey("isVibrateMode") && Application.Current.Properties["isVibrateMode"] is bool ? (bool)Application.Current.Properties["isVibrateMode"] : true;   
         /// <summary>
-        /// Starts false. When it is true, UpdateDarkModeIcon applies the dark navy colour set.
+        /// Read once when the type is first used. If the key is missing or its value is not a bool,
+        /// light mode defaults to on, as App stores it. When it is false, UpdateDarkModeIcon
+        /// applies the dark navy colour set.
         /// </summary>
-        public static bool isLightMode = false;  
+        public static bool isLightMode = Application.Current.Properties.ContainsKey("isLightMode") && Application.Current.Properties["isLightMode"] is bool ? (bool)Application.Current.Properties["isLightMode"] : true;  
         /// <summary>
         /// Defaults to false when the key is missing or not a bool. The constructor uses it to
         /// decide whether the settings panel starts open.
@@ -52,9 +54,9 @@ namespace RoadSigns.Views
             // A constructor cannot await, so this runs without waiting. The alert appears once the
             // page can show it.
             promptSubscriptionAsync();
-            // The settings panel starts open only once region and language have been set. The gear
+            // The settings panel starts open until region and language have been set. The gear
             // button toggles it after that.
-            LanguagesAndSubscription.IsVisible = regionAndLanguageSet;
+            LanguagesAndSubscription.IsVisible = !regionAndLanguageSet;
         }         
 
         private async Task promptSubscriptionAsync()
@@ -145,7 +147,7 @@ namespace RoadSigns.Views
             }             
             isLightMode = !isLightMode ; 
             UpdateDarkModeIcon();
-            // Saved under "isLightMode". The field initializer above always starts at false.
+            // Saved under "isLightMode", which the field initializer above reads on the next launch.
             Application.Current.Properties["isLightMode"] = isLightMode;
             await Application.Current.SavePropertiesAsync();                      
         }
@@ -166,9 +168,9 @@ namespace RoadSigns.Views
 
         private void UpdateDarkModeIcon()
         {
-            if (isLightMode) 
+            if (!isLightMode) 
             {
-                // Light mode applies the dark background with white headings. The two branches
+                // Dark mode applies the dark background with white headings. The two branches
                 // must cover the same five elements so a toggle fully reverses.
                 View.BackgroundColor = Color.FromHex("#001a2c");
                 imageButton.BackgroundColor = Color.FromHex("#001a2c");

@@ -429,8 +429,8 @@ namespace RoadSigns.Views
 
         private void OnEntryUnfocused(object sender, FocusEventArgs e)
         {
-            // Return to dimmed state if there's no text
-            if (string.IsNullOrWhiteSpace(UserInputLabel.Text))
+            // Return to dimmed state if there's no text and no image
+            if (string.IsNullOrWhiteSpace(UserInputLabel.Text) && !SelectedImagePreview.IsVisible)
             {
                 SendButtonImage.Opacity = 0.15;
             }
@@ -512,8 +512,7 @@ namespace RoadSigns.Views
             try
             {
                 // The preview is shown before the file is read. If the read below fails, the
-                // preview stays visible while _base64Image keeps its previous value, which may be
-                // null.
+                // preview is hidden and no image stays attached.
                 _selectedImageSource = ImageSource.FromFile(photo.FullPath);
                 SelectedImagePreview.Source = _selectedImageSource;
                 SelectedImagePreview.IsVisible = true;
@@ -532,6 +531,9 @@ namespace RoadSigns.Views
             }
             catch (Exception ex)
             {
+                _base64Image = null;
+                _selectedImageSource = null;
+                SelectedImagePreview.IsVisible = false;
                 await DisplayAlert("Error", $"Failed to process image: {ex.Message}", "OK");
             }
         }

@@ -227,10 +227,18 @@ namespace RoadSigns.Views
             form.Add(content, "file", selectedImage.Path);
             // The language sent here is TranslationManager.English rather than the user's choice,
             // so recognition always returns English sign names; translation happens later, per
-            // sign, in setCorrectApiResponseDescriptionValues.
-            var apiResponse = await client.PostAsync("https://signservice.example/Sign/FindSignName?language=" + TranslationManager.English + "&region=" + MainPage.userInRegion, form);
+            // sign, in setCorrectApiResponseDescriptionValues. An unreachable service gives a failed
+            // response, so both image handlers show the bad-response title.
+            try
+            {
+                var apiResponse = await client.PostAsync("https://signservice.example/Sign/FindSignName?language=" + TranslationManager.English + "&region=" + MainPage.userInRegion, form);
 
-            return apiResponse;
+                return apiResponse;
+            }
+            catch (Exception)
+            {
+                return new HttpResponseMessage(HttpStatusCode.ServiceUnavailable);
+            }
         }
 
         private async Task setCorrectApiResponseDescriptionValues(HttpResponseMessage apiResponse)

@@ -60,8 +60,8 @@ namespace RoadSigns.Views
                 {
                     var responseString = await response.Content.ReadAsStringAsync();
                     // The service returns a list where index 0 is the title and index 1 the
-                    // description text; a shorter list throws and the catch leaves both labels
-                    // unchanged.
+                    // description text; a shorter list throws and the catch shows the bad-response
+                    // values.
                     List<string> result = JsonConvert.DeserializeObject<List<string>>(responseString);
                     // Both images point at the same sign image; the second one is hidden in the
                     // XAML.
@@ -76,6 +76,7 @@ namespace RoadSigns.Views
                 }
             } catch (Exception)
             {
+                setBadApiResponseDescriptionValues();
             }
         }
         private async Task setTipText()

@@ -36,6 +36,11 @@ namespace RoadSigns.Views {
         private string translatedSignName = "";
         private string SignName = "";
         private string correctSign;
+        /// <summary>
+        /// Set by the first answer to a question, so further taps are ignored until the next
+        /// question is on the buttons.
+        /// </summary>
+        private bool questionAnswered = false;
 
         public ObservableCollection<SignItem> RoadSignItems { get; set; }
         public ObservableCollection<SignItem> RandomItem { get; set; }
@@ -80,9 +85,8 @@ namespace RoadSigns.Views {
         }
 
         private async Task<TestPage> setButtonValues(string[] signNames) {
-            // The correct answer is written over one of the four fetched names afterwards, so if
-            // the service already returned it in another slot, two buttons can show the same text;
-            // both then score as correct because clicks compare text, not position.
+            // The correct answer is written over one of the four fetched names afterwards; if the
+            // service already returned it, it keeps that slot, so no two buttons show it.
             HttpResponseMessage response = await client.GetAsync("https://ralnemex.example/Sign/FindRandomSignNamesForTest?language=" + WebUtility.UrlEncode(TranslationManager.currentLang) + "&region=" + MainPage.userInRegion);
             if (response.IsSuccessStatusCode) {
                 var values = JsonConvert.DeserializeObject<List<string>>(await response.Content.ReadAsStringAsync());
@@ -95,7 +99,8 @@ namespace RoadSigns.Views {
 
             // Runs even when the request fails, so the correct name still lands on one button
             // while the other three keep the previous question's names.
-            switch (this.rn.Next(4)) {
+            int slot = new List<string> { this.FirstButtonText.Text, this.SecondButtonText.Text, this.ThirdButtonText.Text, this.FourthButtonText.Text }.IndexOf(this.correctSign);
+            switch (slot >= 0 ? slot : this.rn.Next(4)) {
                 case 0:
                     this.FirstButtonText.Text = this.correctSign;
                     break;
@@ -109,6 +114,7 @@ namespace RoadSigns.Views {
                     this.FourthButtonText.Text = this.correctSign;
                     break;
             }
+            this.questionAnswered = false;
 
             return this;
         }
@@ -139,27 +145,32 @@ namespace RoadSigns.Views {
                     this.RandomItem.Clear();
                     this.RandomItem.Add(new SignItem {
                         OriginalSignName = this.SignName,
-                        ImageSource = ImageSource.FromUri(new Uri("https://ralnemex.example/Sign/FindSignImageByName?signName=" + this.SignName + "&region=" + MainPage.userInRegion)),
+                        ImageSource = ImageSource.FromUri(new Uri("https://ralnemex.example/Sign/FindSignImageByName?signName=" + WebUtility.UrlEncode(this.SignName) + "&region=" + MainPage.userInRegion)),
                         Title = this.translatedSignName ?? "",
                     });
                     // correctSign only changes when this request succeeds; on failure the previous
                     // answer stays in force while the buttons are refilled around it.
                     this.correctSign = this.translatedSignName;
                 }
-                // Not awaited: the loading indicator is hidden before the four answer names
-                // arrive, and exceptions from this call never reach the catch below.
-                this.setButtonValues(this.signNames);
+                // Awaited, so the loading indicator is hidden once the four answer names are on
+                // the buttons, and exceptions from this call reach the catch below.
+                await this.setButtonValues(this.signNames);
                 this.activityIndicator.IsVisible = false;
                 this.image.IsVisible = true;
             }
             catch (Exception e) {
                 this.activityIndicator.IsVisible = false;
                 this.image.IsVisible = true;
+                this.questionAnswered = false;
             }
             return this;
         }
 
         private async void FirstButtonClicked(object sender, EventArgs e) {
+            if (this.questionAnswered) {
+                return;
+            }
+            this.questionAnswered = true;
             if (this.FirstButtonText.Text.Equals(this.correctSign)) {
                 this.points += 10;
                 this.FirstButtonText.BackgroundColor = Color.FromHex("#50C878");
@@ -178,8 +189,8 @@ namespace RoadSigns.Views {
             }
 
             this.updateRecord();
-            // Not awaited, so the fade loop below starts at once while the next question loads; a
-            // quick second tap can score against the old correctSign before it is replaced.
+            // Not awaited, so the fade loop below starts at once while the next question loads;
+            // taps before it is on the buttons are ignored.
             this.loadAllSignsAsync();
 
             // Fades the button toward white over about a second: 21 steps of 50 ms, i = 0.00, 0.05
@@ -192,6 +203,10 @@ namespace RoadSigns.Views {
         }
 
         private async void SecondButtonClicked(object sender, EventArgs e) {
+            if (this.questionAnswered) {
+                return;
+            }
+            this.questionAnswered = true;
             if (this.SecondButtonText.Text.Equals(this.correctSign)) {
                 this.points += 10;
                 this.SecondButtonText.BackgroundColor = Color.FromHex("#50C878");
@@ -216,6 +231,10 @@ namespace RoadSigns.Views {
         }
 
         private async void ThirdButtonClicked(object sender, EventArgs e) {
+            if (this.questionAnswered) {
+                return;
+            }
+            this.questionAnswered = true;
             if (this.ThirdButtonText.Text.Equals(this.correctSign)) {
                 this.points += 10;
                 // This branch calls updateRecord twice; the second call finds no new record and
@@ -243,6 +262,10 @@ namespace RoadSigns.Views {
         }
 
         private async void FourthButtonClicked(object sender, EventArgs e) {
+            if (this.questionAnswered) {
+                return;
+            }
+            this.questionAnswered = true;
             if (this.FourthButtonText.Text.Equals(this.correctSign)) {
                 this.points += 10;
                 this.FourthButtonText.BackgroundColor = Color.FromHex("#50C878");
