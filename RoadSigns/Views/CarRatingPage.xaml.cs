@@ -140,7 +140,7 @@ public partial class CarRatingPage : ContentPage
                         return;
                     }
 
-                    var response = await getSignNameResponse(memoryStream.ToArray(), mimeType, selectedImage);
+                    var response = await getCarRatingResponse(memoryStream.ToArray(), mimeType, selectedImage);
 
                     //check api response out
                     if (response.IsSuccessStatusCode)
@@ -185,7 +185,7 @@ public partial class CarRatingPage : ContentPage
         }
     }
 
-    private async Task<HttpResponseMessage> getSignNameResponse(byte[] imageBytes, string mimeType, MediaFile selectedImage)
+    private async Task<HttpResponseMessage> getCarRatingResponse(byte[] imageBytes, string mimeType, MediaFile selectedImage)
     {
         HttpClient httpClient = new HttpClient();
         var formData = new MultipartFormDataContent();

@@ -40,7 +40,7 @@ namespace RoadSigns.Views
             _isUserMessage = new List<bool>();
 
             // Create a DataTemplateSelector for the ListView
-            MessagesListView.ItemTemplate = new DataTemplateSelector();
+            MessagesListView.ItemTemplate = new MessageTemplateSelector();
             // Binding the list directly means the list view only sees new entries when ItemsSource
             // is reassigned, as AddMessage does.
             MessagesListView.ItemsSource = _messages;
@@ -274,7 +274,7 @@ namespace RoadSigns.Views
             public string text { get; set; }
         }
 
-        private class DataTemplateSelector : Xamarin.Forms.DataTemplateSelector
+        private class MessageTemplateSelector : DataTemplateSelector
         {
             /// <summary>
             /// Picks the bubble style by looking up the message's position in _messages. IndexOf

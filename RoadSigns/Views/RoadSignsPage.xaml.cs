@@ -252,9 +252,9 @@ namespace RoadSigns.Views
 
             var apiResponseResult = JsonConvert.DeserializeObject<List<string>>(await apiResponse.Content.ReadAsStringAsync());
                                         
-            string SpeciesName = "";
+            string encodedSignName = "";
             string currentLang = "";
-            HttpResponseMessage apiResponseSpeciesDescription = new HttpResponseMessage();
+            HttpResponseMessage apiResponseSignData = new HttpResponseMessage();
             
             try
             {
@@ -264,19 +264,19 @@ namespace RoadSigns.Views
                     // The English name is URL-encoded once and reused both for the data request
                     // and for the image URI, so names with spaces or symbols keep working in both
                     // query strings.
-                    SpeciesName = WebUtility.UrlEncode(signName);
+                    encodedSignName = WebUtility.UrlEncode(signName);
                     currentLang = WebUtility.UrlEncode(TranslationManager.currentLang);
-                    apiResponseSpeciesDescription = await client.GetAsync("https://signservice.example/Sign/FindSignDataByName?signName=" + SpeciesName + "&language=" + currentLang + "&region=" + MainPage.userInRegion);
+                    apiResponseSignData = await client.GetAsync("https://signservice.example/Sign/FindSignDataByName?signName=" + encodedSignName + "&language=" + currentLang + "&region=" + MainPage.userInRegion);
 
-                    if (apiResponseSpeciesDescription.IsSuccessStatusCode)
+                    if (apiResponseSignData.IsSuccessStatusCode)
                     {
                         Phone.vibrateOnClick();
                         // Each sign's data is fetched in the user's current language, while
                         // OriginalSignName keeps the untranslated name for SignPage.
-                        var speciesDescriptionResult = JsonConvert.DeserializeObject<List<string>>(await apiResponseSpeciesDescription.Content.ReadAsStringAsync());
+                        var signDataResult = JsonConvert.DeserializeObject<List<string>>(await apiResponseSignData.Content.ReadAsStringAsync());
                         // Titles are numbered only for signs whose data request succeeded, so if
                         // the second of five fails the list reads 1, 2, 3, 4 with no gap.
-                        RoadSignItems.Add(new SignItem { OriginalSignName = signName, ImageSource = ImageSource.FromUri(new Uri("https://signservice.example/Sign/FindSignImageByName?signName=" + SpeciesName + "&region=" + MainPage.userInRegion)), Title = $"{iteration}. {speciesDescriptionResult[0]}" });
+                        RoadSignItems.Add(new SignItem { OriginalSignName = signName, ImageSource = ImageSource.FromUri(new Uri("https://signservice.example/Sign/FindSignImageByName?signName=" + encodedSignName + "&region=" + MainPage.userInRegion)), Title = $"{iteration}. {signDataResult[0]}" });
                         iteration++;
                     }
                     else
