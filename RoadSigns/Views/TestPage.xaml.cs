@@ -5,6 +5,7 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using System.Collections.ObjectModel;
 using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
 using Newtonsoft.Json;
 using Xamarin.Essentials;
 using RoadSigns.Translations;
@@ -12,8 +13,8 @@ using RoadSigns.Utils;
 using RoadSigns.ViewModels;
 
 namespace RoadSigns.Views {
-    [global::Xamarin.Forms.Xaml.XamlCompilationAttribute(global::Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
-    public partial class TestPage : global::Xamarin.Forms.ContentPage {
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class TestPage : ContentPage {
         
         private int points = 0;
 
@@ -50,7 +51,7 @@ namespace RoadSigns.Views {
 
             // Replaced by BindingContext = this further down, so RandomItem bindings resolve
             // against the page itself.
-            BindingContext = (BindingContext = new TipsViewModel());
+            BindingContext = new TipsViewModel();
 
             this.Title = selectedLanguageKey["GoBackLabel"];
             // The sign loader is fired without awaiting, so the constructor returns before the
@@ -137,9 +138,9 @@ namespace RoadSigns.Views {
                 // catch below only restores visibility, so no new question appears and the next
                 // click tries the download again.
                 this.SignName = this.signNames[this.rn.Next(this.signNames.Length)];
-                HttpResponseMessage response11 = await client.GetAsync("https://ralnemex.example/Sign/FindSignDataByName?signName=" + WebUtility.UrlEncode(this.SignName) + "&language=" + WebUtility.UrlEncode(TranslationManager.currentLang) + "&region=" + MainPage.userInRegion);
-                if (response11.IsSuccessStatusCode) {
-                    var values = JsonConvert.DeserializeObject<List<string>>(await response11.Content.ReadAsStringAsync());
+                HttpResponseMessage signDataResponse = await client.GetAsync("https://ralnemex.example/Sign/FindSignDataByName?signName=" + WebUtility.UrlEncode(this.SignName) + "&language=" + WebUtility.UrlEncode(TranslationManager.currentLang) + "&region=" + MainPage.userInRegion);
+                if (signDataResponse.IsSuccessStatusCode) {
+                    var values = JsonConvert.DeserializeObject<List<string>>(await signDataResponse.Content.ReadAsStringAsync());
                     this.translatedSignName = values[0];
 
                     this.RandomItem.Clear();
