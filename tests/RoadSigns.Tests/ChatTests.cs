@@ -4,7 +4,7 @@ using Xunit;
 
 namespace RoadSigns.Tests;
 
-/// <summary>Job 10: the AI chat, from the home page and on its own page.</summary>
+/// <summary>The AI chat, from the home page and on its own page.</summary>
 public class ChatTests
 {
     static List<string> Messages(PhoneApp app) => PhoneApp.Texts(app.Rows(app.Find<ListView>("MessagesListView")));

@@ -4,8 +4,8 @@ using Xunit;
 
 namespace RoadSigns.Tests;
 
-/// <summary>Jobs 11-16: car rating, subscription, drivers resources, tips and about, region, share.</summary>
-public class MoreJobsTests
+/// <summary>Car rating, subscription, drivers resources, tips and about, region, share.</summary>
+public class MorePagesTests
 {
     static void OpenTile(PhoneApp app, string label, string page)
     {

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace RoadSigns.Tests;
 
-/// <summary>Jobs 4-9: identify, sign details, all signs, saved signs, shop, quiz.</summary>
+/// <summary>Identify, sign details, all signs, saved signs, shop, quiz.</summary>
 public class SignTests
 {
     static ListView List(PhoneApp app) => app.Descendant<ListView>(app.Page, _ => true);

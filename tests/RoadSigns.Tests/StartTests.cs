@@ -4,7 +4,7 @@ using Xunit;
 
 namespace RoadSigns.Tests;
 
-/// <summary>Jobs 1-3: start, language, vibration; and the subscription check at start.</summary>
+/// <summary>Start, language, vibration; and the subscription check at start.</summary>
 public class StartTests
 {
     [Fact]

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace RoadSigns.Tests;
 
-/// <summary>The gated jobs once the free trial is over and no subscription is paid.</summary>
+/// <summary>The gated features once the free trial is over and no subscription is paid.</summary>
 public class TrialTests
 {
     [Fact]
