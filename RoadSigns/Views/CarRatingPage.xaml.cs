@@ -196,8 +196,7 @@ public partial class CarRatingPage : ContentPage
         // name.
         formData.Add(content, "file", selectedImage.Path);
 
-        var result = await httpClient.PostAsync("https://carrating-api.example/Sign/GetCarRating", formData);
-        return result;
+        return await httpClient.PostAsync("https://carrating-api.example/Sign/GetCarRating", formData);
     }
 
     private async Task setCorrectApiResponseDescriptionValues(HttpResponseMessage apiResponse)

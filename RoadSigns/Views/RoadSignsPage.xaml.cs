@@ -231,9 +231,7 @@ namespace RoadSigns.Views
             // response, so both image handlers show the bad-response title.
             try
             {
-                var apiResponse = await client.PostAsync("https://signservice.example/Sign/FindSignName?language=" + TranslationManager.English + "&region=" + MainPage.userInRegion, form);
-
-                return apiResponse;
+                return await client.PostAsync("https://signservice.example/Sign/FindSignName?language=" + TranslationManager.English + "&region=" + MainPage.userInRegion, form);
             }
             catch (Exception)
             {
