@@ -20,7 +20,9 @@ public class ChatTests
         Hand.Photo = photo;
         Hand.Choices.Enqueue(choice);
         app.Tap("AttachImageButton");
-        Assert.True(app.WaitFor(() => app.Find<Image>("SelectedImagePreview").IsVisible));
+        // The preview shows before the file is read, so also wait for the read image.
+        Assert.True(app.WaitFor(() => app.Find<Image>("SelectedImagePreview").IsVisible
+            && app.Page.GetType().GetField("_base64Image", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(app.Page) != null));
     }
 
     [Fact]

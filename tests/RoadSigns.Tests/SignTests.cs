@@ -151,7 +151,9 @@ public class SignTests
             var items = (System.Collections.IList)app.Page.GetType().GetProperty("RandomItem").GetValue(app.Page);
             object item = items.Count == 1 ? items[0] : null;
             string answer = (string)item?.GetType().GetProperty("Title").GetValue(item);
-            if (item == null || item == question?.Item || !buttons.Any(b => app.Find<Button>(b).Text == answer))
+            // The question is open once its names are on the buttons and the last answer is cleared.
+            bool answered = (bool)app.Page.GetType().GetField("questionAnswered", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(app.Page);
+            if (item == null || item == question?.Item || answered || !buttons.Any(b => app.Find<Button>(b).Text == answer))
                 return false;
             question = new SignItemView(item, answer);
             return true;
